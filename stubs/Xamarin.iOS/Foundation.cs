@@ -52,7 +52,6 @@ namespace Foundation
         }
     }
 
-    [AttributeUsage(AttributeTargets.All)]
     public sealed class ExportAttribute : Attribute
     {
         public ExportAttribute(string selector)
@@ -60,7 +59,6 @@ namespace Foundation
         }
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public sealed class RegisterAttribute : Attribute
     {
         public RegisterAttribute(string name, bool isWrapper)

@@ -37,7 +37,6 @@ namespace ObjCRuntime
         Optimizable = 2,
     }
 
-    [AttributeUsage(AttributeTargets.All)]
     public sealed class BindingImplAttribute : Attribute
     {
         public BindingImplAttribute(BindingImplOptions options)
